@@ -5,10 +5,6 @@ public class GamePositions : MonoBehaviour {
 
 	public List<GameObject> coins;
 
-	public GamePositions () {
-
-	}
-
 	/// <summary>
 	/// Each pick is removed from the list, so no coin is activated twice and the list shrinks for
 	/// good. count must not exceed coins.Count, or indexing the empty list throws.
